@@ -70,5 +70,28 @@ namespace ListScreenResolutions.Tests
                 Assert.Equal( aShadows , Find<ComboBox>( aForm , "myShadowComboBox" ).Text );
             }
         }
+
+        [Fact]
+        public void StartSavesTheChosenSettingsStartsTheGameAndCloses( )
+        {
+            File.Delete( "Transphoria.log" );
+            myLauncherForm aForm = OpenLauncher( "1280x720@60 1920x1080@60" , null );
+            Find<ComboBox>( aForm , "comboBox1" ).SelectedIndex = 1;
+            Find<CheckBox>( aForm , "myFullscreenCheckbox" ).Checked = false;
+            Find<ComboBox>( aForm , "myShadowComboBox" ).SelectedItem = "Low";
+            Find<Button>( aForm , "myStartButton" ).PerformClick( );
+
+            const string aSaved = "SessionName \"Transphoria\"\nResolution 1920 1080\nFullscreen \"false\"\nVsync \"true\"\nShadows \"low\"";
+            Assert.Equal( aSaved , File.ReadAllText( mySettingsFile ) );
+            Assert.True( aForm.IsDisposed );
+            // The stand-in game, which the test project puts in this working folder, logs what it started with.
+            string aLog = "";
+            for ( int aTry = 0 ; aTry < 100 && !aLog.EndsWith( "\n" ) ; aTry++ )
+            {
+                System.Threading.Thread.Sleep( 100 );
+                aLog = File.Exists( "Transphoria.log" ) ? File.ReadAllText( "Transphoria.log" ) : "";
+            }
+            Assert.Equal( "Transphoria started with " + aSaved.Replace( "\n" , "; " ) + "\n" , aLog );
+        }
     }
 }
