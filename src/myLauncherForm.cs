@@ -29,6 +29,8 @@ namespace ListScreenResolutions
 
 
         List<ScreenResolution> myAvailableResolutions;
+        // The resolution read from the settings file, written back by Start when the list is empty.
+        ScreenResolution mySavedResolution;
         public myLauncherForm( )
         {
             InitializeComponent( );
@@ -124,6 +126,7 @@ namespace ListScreenResolutions
 
             // The same DEVMODE is reused for each call and overwritten by each mode.
             DEVMODE aDevMode = new DEVMODE( );
+            aDevMode.dmSize = (Int16)Marshal.SizeOf( typeof( DEVMODE ) );
 
             int fNum = 0;
             // EnumDisplaySettings returns false past the last mode index, which ends the loop. A
@@ -159,9 +162,12 @@ namespace ListScreenResolutions
             {
                 comboBox1.Items.Add(res.ResX + "x" + res.ResY);
             }
-            // Index 0 is the fallback when the saved resolution is not in the list. This throws if
-            // the list is empty.
-            comboBox1.SelectedIndex = 0;
+            // Index 0 is the fallback when the saved resolution is not in the list. An empty list
+            // leaves no item selected.
+            if ( comboBox1.Items.Count > 0 )
+            {
+                comboBox1.SelectedIndex = 0;
+            }
 
             // A missing file is created with defaults first, because every Setup method after this
             // one reads it and expects all five keys to be present.
@@ -198,6 +204,7 @@ namespace ListScreenResolutions
             // The rest of the line is the height, so a trailing "\r" would stop it from matching
             // any entry.
             string resY = str.Substring( 5 );
+            mySavedResolution = new ScreenResolution( resX , resY );
 
             // The position in myAvailableResolutions matches the combo box position, because the
             // items were added in the same order.
@@ -301,8 +308,15 @@ namespace ListScreenResolutions
 			{
                 aWriter.Write( "SessionName \"Transphoria\"\n" );
                 // The selected index is used on myAvailableResolutions, which relies on the combo
-                // items and the list sharing the same order.
-                aWriter.Write( "Resolution " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResX + " " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResY + "\n" );
+                // items and the list sharing the same order. With no item selected the saved one stays.
+                if ( comboBox1.SelectedIndex < 0 )
+                {
+                    aWriter.Write( "Resolution " + mySavedResolution.ResX + " " + mySavedResolution.ResY + "\n" );
+                }
+                else
+                {
+                    aWriter.Write( "Resolution " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResX + " " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResY + "\n" );
+                }
                 if ( myFullscreenCheckbox.Checked )
                 {
                     aWriter.Write( "Fullscreen \"true\"\n" );

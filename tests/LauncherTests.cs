@@ -71,17 +71,20 @@ namespace ListScreenResolutions.Tests
             }
         }
 
-        [Fact]
-        public void StartSavesTheChosenSettingsStartsTheGameAndCloses( )
+        [Theory]
+        [InlineData( "1280x720@60 1920x1080@60" , 1 , "1920 1080" )]
+        // A display with none of the listed sizes lists nothing, and Start keeps the saved size.
+        [InlineData( "800x600@60" , -1 , "1280 720" )]
+        public void StartSavesTheChosenSettingsStartsTheGameAndCloses( string aModes , int anIndex , string aResolution )
         {
             File.Delete( "Transphoria.log" );
-            myLauncherForm aForm = OpenLauncher( "1280x720@60 1920x1080@60" , null );
-            Find<ComboBox>( aForm , "comboBox1" ).SelectedIndex = 1;
+            myLauncherForm aForm = OpenLauncher( aModes , null );
+            Find<ComboBox>( aForm , "comboBox1" ).SelectedIndex = anIndex;
             Find<CheckBox>( aForm , "myFullscreenCheckbox" ).Checked = false;
             Find<ComboBox>( aForm , "myShadowComboBox" ).SelectedItem = "Low";
             Find<Button>( aForm , "myStartButton" ).PerformClick( );
 
-            const string aSaved = "SessionName \"Transphoria\"\nResolution 1920 1080\nFullscreen \"false\"\nVsync \"true\"\nShadows \"low\"";
+            string aSaved = "SessionName \"Transphoria\"\nResolution " + aResolution + "\nFullscreen \"false\"\nVsync \"true\"\nShadows \"low\"";
             Assert.Equal( aSaved , File.ReadAllText( mySettingsFile ) );
             Assert.True( aForm.IsDisposed );
             // The stand-in game, which the test project puts in this working folder, logs what it started with.

@@ -2,7 +2,8 @@
  * Stand-in for the display, not a part of the launcher: a plain replacement of user32's
  * EnumDisplaySettings for machines without Windows, built as libuser32.so, which Mono loads for
  * DllImport( "user32.dll" ). The display's modes come from the environment variable
- * DISPLAY_MODES, e.g. "1920x1080@60 1920x1080@50 800x600@60 1280x720@60".
+ * DISPLAY_MODES, e.g. "1920x1080@60 1920x1080@50 800x600@60 1280x720@60". Like user32, it
+ * refuses a DEVMODE whose dmSize is not the size of the struct.
  */
 #include <stdlib.h>
 #include <stdio.h>
@@ -21,10 +22,11 @@ typedef struct
     int dmPanningWidth , dmPanningHeight;
 } DEVMODEA;
 
-/* Fills the mode at aModeNum and returns nonzero; past the last mode, or with no modes, 0. */
+/* Fills the mode at aModeNum and returns nonzero; past the last mode, with no modes or with a
+   wrong dmSize, 0. */
 int EnumDisplaySettingsA( const char *aDeviceName , int aModeNum , DEVMODEA *aDevMode )
 {
-    const char *aModes = getenv( "DISPLAY_MODES" );
+    const char *aModes = aDevMode->dmSize == sizeof( DEVMODEA ) ? getenv( "DISPLAY_MODES" ) : NULL;
     int aWidth , aHeight , aFrequency , aLength;
     while ( aModes != NULL
          && sscanf( aModes , " %dx%d@%d%n" , &aWidth , &aHeight , &aFrequency , &aLength ) == 3 )
