@@ -29,7 +29,7 @@ namespace ListScreenResolutions
         private void InitializeComponent( )
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( myLauncherForm ) );
-            this.comboBox1 = new System.Windows.Forms.ComboBox( );
+            this.myResolutionComboBox = new System.Windows.Forms.ComboBox( );
             this.myStartButton = new System.Windows.Forms.Button( );
             this.myFullscreenCheckbox = new System.Windows.Forms.CheckBox( );
             this.myResolutionLabel = new System.Windows.Forms.Label( );
@@ -40,14 +40,14 @@ namespace ListScreenResolutions
             ( (System.ComponentModel.ISupportInitialize)( this.myBannerBitmap ) ).BeginInit( );
             this.SuspendLayout( );
             // 
-            // comboBox1
+            // myResolutionComboBox
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point( 15 , 222 );
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size( 121 , 21 );
-            this.comboBox1.TabIndex = 1;
+            this.myResolutionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.myResolutionComboBox.FormattingEnabled = true;
+            this.myResolutionComboBox.Location = new System.Drawing.Point( 15 , 222 );
+            this.myResolutionComboBox.Name = "myResolutionComboBox";
+            this.myResolutionComboBox.Size = new System.Drawing.Size( 121 , 21 );
+            this.myResolutionComboBox.TabIndex = 1;
             // 
             // myStartButton
             // 
@@ -128,7 +128,7 @@ namespace ListScreenResolutions
             this.Controls.Add( this.myFullscreenCheckbox );
             this.Controls.Add( this.myShadowComboBox );
             this.Controls.Add( this.myStartButton );
-            this.Controls.Add( this.comboBox1 );
+            this.Controls.Add( this.myResolutionComboBox );
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ( (System.Drawing.Icon)( resources.GetObject( "$this.Icon" ) ) );
             this.Name = "myLauncherForm";
@@ -142,7 +142,7 @@ namespace ListScreenResolutions
 
         #endregion
 
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox myResolutionComboBox;
         private System.Windows.Forms.Button myStartButton;
         private System.Windows.Forms.CheckBox myFullscreenCheckbox;
         private System.Windows.Forms.Label myResolutionLabel;

@@ -160,13 +160,13 @@ namespace ListScreenResolutions
         {
             foreach ( ScreenResolution res in myAvailableResolutions)
             {
-                comboBox1.Items.Add(res.ResX + "x" + res.ResY);
+                myResolutionComboBox.Items.Add(res.ResX + "x" + res.ResY);
             }
             // Index 0 is the fallback when the saved resolution is not in the list. An empty list
             // leaves no item selected.
-            if ( comboBox1.Items.Count > 0 )
+            if ( myResolutionComboBox.Items.Count > 0 )
             {
-                comboBox1.SelectedIndex = 0;
+                myResolutionComboBox.SelectedIndex = 0;
             }
 
             // A missing file is created with defaults first, because every Setup method after this
@@ -213,7 +213,7 @@ namespace ListScreenResolutions
             {
                 if (res.ResX == resX && res.ResY == resY)
                 {
-                    comboBox1.SelectedIndex = index;
+                    myResolutionComboBox.SelectedIndex = index;
                     break;
                 }
                 index++;
@@ -309,13 +309,13 @@ namespace ListScreenResolutions
                 aWriter.Write( "SessionName \"Transphoria\"\n" );
                 // The selected index is used on myAvailableResolutions, which relies on the combo
                 // items and the list sharing the same order. With no item selected the saved one stays.
-                if ( comboBox1.SelectedIndex < 0 )
+                if ( myResolutionComboBox.SelectedIndex < 0 )
                 {
                     aWriter.Write( "Resolution " + mySavedResolution.ResX + " " + mySavedResolution.ResY + "\n" );
                 }
                 else
                 {
-                    aWriter.Write( "Resolution " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResX + " " + myAvailableResolutions[ comboBox1.SelectedIndex ].ResY + "\n" );
+                    aWriter.Write( "Resolution " + myAvailableResolutions[ myResolutionComboBox.SelectedIndex ].ResX + " " + myAvailableResolutions[ myResolutionComboBox.SelectedIndex ].ResY + "\n" );
                 }
                 if ( myFullscreenCheckbox.Checked )
                 {

@@ -39,7 +39,7 @@ namespace ListScreenResolutions.Tests
         {
             using ( myLauncherForm aForm = OpenLauncher( "1920x1080@60 800x600@60 1280x720@60 1920x1080@50 1024x768@60" , null ) )
             {
-                Assert.Equal( new[] { "1920x1080" , "1280x720" , "1024x768" } , Find<ComboBox>( aForm , "comboBox1" ).Items.Cast<string>( ) );
+                Assert.Equal( new[] { "1920x1080" , "1280x720" , "1024x768" } , Find<ComboBox>( aForm , "myResolutionComboBox" ).Items.Cast<string>( ) );
             }
         }
 
@@ -49,7 +49,7 @@ namespace ListScreenResolutions.Tests
             using ( myLauncherForm aForm = OpenLauncher( "1920x1080@60 1280x720@60" , null ) )
             {
                 Assert.Equal( myDefaults , File.ReadAllText( mySettingsFile ) );
-                Assert.Equal( "1280x720" , Find<ComboBox>( aForm , "comboBox1" ).Text );
+                Assert.Equal( "1280x720" , Find<ComboBox>( aForm , "myResolutionComboBox" ).Text );
                 Assert.True( Find<CheckBox>( aForm , "myFullscreenCheckbox" ).Checked );
                 Assert.True( Find<CheckBox>( aForm , "myVsyncCheckbox" ).Checked );
                 Assert.Equal( "High" , Find<ComboBox>( aForm , "myShadowComboBox" ).Text );
@@ -64,7 +64,7 @@ namespace ListScreenResolutions.Tests
         {
             using ( myLauncherForm aForm = OpenLauncher( "1280x720@60 1920x1080@60" , "SessionName \"Transphoria\"\n" + aSettings ) )
             {
-                Assert.Equal( aResolution , Find<ComboBox>( aForm , "comboBox1" ).Text );
+                Assert.Equal( aResolution , Find<ComboBox>( aForm , "myResolutionComboBox" ).Text );
                 Assert.Equal( aChecked , Find<CheckBox>( aForm , "myFullscreenCheckbox" ).Checked );
                 Assert.Equal( aChecked , Find<CheckBox>( aForm , "myVsyncCheckbox" ).Checked );
                 Assert.Equal( aShadows , Find<ComboBox>( aForm , "myShadowComboBox" ).Text );
@@ -79,7 +79,7 @@ namespace ListScreenResolutions.Tests
         {
             File.Delete( "Transphoria.log" );
             myLauncherForm aForm = OpenLauncher( aModes , null );
-            Find<ComboBox>( aForm , "comboBox1" ).SelectedIndex = anIndex;
+            Find<ComboBox>( aForm , "myResolutionComboBox" ).SelectedIndex = anIndex;
             Find<CheckBox>( aForm , "myFullscreenCheckbox" ).Checked = false;
             Find<ComboBox>( aForm , "myShadowComboBox" ).SelectedItem = "Low";
             Find<Button>( aForm , "myStartButton" ).PerformClick( );
