@@ -36,7 +36,7 @@ namespace ListScreenResolutions
             this.myVsyncCheckbox = new System.Windows.Forms.CheckBox( );
             this.myBannerBitmap = new System.Windows.Forms.PictureBox( );
             this.myShadowComboBox = new System.Windows.Forms.ComboBox( );
-            this.label1 = new System.Windows.Forms.Label( );
+            this.myShadowLabel = new System.Windows.Forms.Label( );
             ( (System.ComponentModel.ISupportInitialize)( this.myBannerBitmap ) ).BeginInit( );
             this.SuspendLayout( );
             // 
@@ -107,14 +107,14 @@ namespace ListScreenResolutions
             this.myShadowComboBox.Size = new System.Drawing.Size( 121 , 21 );
             this.myShadowComboBox.TabIndex = 1;
             // 
-            // label1
+            // myShadowLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point( 142 , 206 );
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size( 51 , 13 );
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Shadows";
+            this.myShadowLabel.AutoSize = true;
+            this.myShadowLabel.Location = new System.Drawing.Point( 142 , 206 );
+            this.myShadowLabel.Name = "myShadowLabel";
+            this.myShadowLabel.Size = new System.Drawing.Size( 51 , 13 );
+            this.myShadowLabel.TabIndex = 3;
+            this.myShadowLabel.Text = "Shadows";
             // 
             // myLauncherForm
             // 
@@ -122,7 +122,7 @@ namespace ListScreenResolutions
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size( 724 , 308 );
             this.Controls.Add( this.myBannerBitmap );
-            this.Controls.Add( this.label1 );
+            this.Controls.Add( this.myShadowLabel );
             this.Controls.Add( this.myResolutionLabel );
             this.Controls.Add( this.myVsyncCheckbox );
             this.Controls.Add( this.myFullscreenCheckbox );
@@ -149,6 +149,6 @@ namespace ListScreenResolutions
         private System.Windows.Forms.CheckBox myVsyncCheckbox;
         private System.Windows.Forms.PictureBox myBannerBitmap;
         private System.Windows.Forms.ComboBox myShadowComboBox;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label myShadowLabel;
     }
 }
