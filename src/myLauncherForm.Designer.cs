@@ -57,7 +57,7 @@ namespace ListScreenResolutions
             this.myStartButton.TabIndex = 0;
             this.myStartButton.Text = "Start";
             this.myStartButton.UseVisualStyleBackColor = true;
-            this.myStartButton.Click += new System.EventHandler( this.button1_Click );
+            this.myStartButton.Click += new System.EventHandler( this.myStartButton_Click );
             // 
             // myFullscreenCheckbox
             // 
@@ -133,7 +133,7 @@ namespace ListScreenResolutions
             this.Icon = ( (System.Drawing.Icon)( resources.GetObject( "$this.Icon" ) ) );
             this.Name = "myLauncherForm";
             this.Text = "Transphoria Launcher";
-            this.Load += new System.EventHandler( this.Form1_Load );
+            this.Load += new System.EventHandler( this.myLauncherForm_Load );
             ( (System.ComponentModel.ISupportInitialize)( this.myBannerBitmap ) ).EndInit( );
             this.ResumeLayout( false );
             this.PerformLayout( );

@@ -89,7 +89,7 @@ namespace ListScreenResolutions
         public static extern Boolean EnumDisplaySettings(
             string deviceName, int modeNum, ref DEVMODE devMode
         );
-        private void Form1_Load( object sender , EventArgs e )
+        private void myLauncherForm_Load( object sender , EventArgs e )
         {
             SetupResolutions( );
             SetupDropDown( );
@@ -301,7 +301,7 @@ namespace ListScreenResolutions
             }
         }
 
-        private void button1_Click( object sender , EventArgs e )
+        private void myStartButton_Click( object sender , EventArgs e )
         {
             // Write to WindowInitScript file
             using (StreamWriter aWriter = new StreamWriter( mySettingsFile ))
