@@ -128,12 +128,12 @@ namespace ListScreenResolutions
             DEVMODE aDevMode = new DEVMODE( );
             aDevMode.dmSize = (Int16)Marshal.SizeOf( typeof( DEVMODE ) );
 
-            int fNum = 0;
+            int aModeNum = 0;
             // EnumDisplaySettings returns false past the last mode index, which ends the loop. A
             // null device name means the primary display.
             while ( EnumDisplaySettings(
                    null // primary display
-                 , fNum // video mode index
+                 , aModeNum // video mode index
                  , ref aDevMode // dev mode data, as a ref
             ) != false )
             {
@@ -153,7 +153,7 @@ namespace ListScreenResolutions
                         break;
                     }
                 }
-                fNum++;
+                aModeNum++;
             }
         }
         private void SetupDropDown( )
@@ -357,16 +357,16 @@ namespace ListScreenResolutions
 
 
             // A relative path, so it resolves against the current working directory.
-            string aString = @"Transphoria.exe";
+            string aGameExecutable = @"Transphoria.exe";
 
             // Run Main!
             try
             {
-                Process.Start( aString );
+                Process.Start( aGameExecutable );
             }
             catch
             {
-                MessageBox.Show( aString + " must be in the same directory as the launcher!" , "Error!" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+                MessageBox.Show( aGameExecutable + " must be in the same directory as the launcher!" , "Error!" , MessageBoxButtons.OK , MessageBoxIcon.Error );
             }
             // The launcher closes whether or not the game started.
             this.Close( );
