@@ -144,7 +144,7 @@ namespace ListScreenResolutions
                     // turned into text to compare them.
                     if ( videoMode.ResX == aDevMode.dmPelsWidth.ToString( ) && videoMode.ResY == aDevMode.dmPelsHeight.ToString( ) )
                     {
-                        myAvailableResolutions.Add( new ScreenResolution(videoMode.ResX, videoMode.ResY));
+                        myAvailableResolutions.Add( videoMode );
                         // Removing the matched entry means a later mode with the same size but
                         // another refresh rate or colour depth is never added again. This keeps
                         // each resolution once in the drop-down. The loop breaks at once, so the
